@@ -71,6 +71,9 @@ namespace WelraVan
 		efLf = 1,
 		efNoFolding = 2
 	}
+	public enum xn_eSystemMetrics
+	{
+	}
 	/// <summary>
 	/// This is a dispatch-only source interface. The DispIds identify the events and must match the
 	/// COM library's event numbering.
@@ -232,6 +235,37 @@ namespace WelraVan
 			this.m_TypeChangeDelegate = null;
 			this.m_DialogCloseDelegate = null;
 		}
+	}
+	[ComEventInterface(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider))]
+	public interface __xnDialogs_Event
+	{
+		void add_WMCommand(__xnDialogs_WMCommandEventHandler handler);
+
+		void remove_WMCommand(__xnDialogs_WMCommandEventHandler handler);
+
+		void add_InitDialog(__xnDialogs_InitDialogEventHandler handler);
+
+		void remove_InitDialog(__xnDialogs_InitDialogEventHandler handler);
+
+		void add_FileChange(__xnDialogs_FileChangeEventHandler handler);
+
+		void remove_FileChange(__xnDialogs_FileChangeEventHandler handler);
+
+		void add_FolderChange(__xnDialogs_FolderChangeEventHandler handler);
+
+		void remove_FolderChange(__xnDialogs_FolderChangeEventHandler handler);
+
+		void add_DialogOK(__xnDialogs_DialogOKEventHandler handler);
+
+		void remove_DialogOK(__xnDialogs_DialogOKEventHandler handler);
+
+		void add_TypeChange(__xnDialogs_TypeChangeEventHandler handler);
+
+		void remove_TypeChange(__xnDialogs_TypeChangeEventHandler handler);
+
+		void add_DialogClose(__xnDialogs_DialogCloseEventHandler handler);
+
+		void remove_DialogClose(__xnDialogs_DialogCloseEventHandler handler);
 	}
 	/// <summary>
 	/// Each event is connected through the object's connection point on first subscription. Each
@@ -706,7 +740,6 @@ namespace WelraVan
 
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -745,6 +778,13 @@ namespace WelraVan
 			this.m_dwCookie = 0;
 			this.m_OnTimerDelegate = null;
 		}
+	}
+	[ComEventInterface(typeof(__xnTimer), typeof(__xnTimer_EventProvider))]
+	public interface __xnTimer_Event
+	{
+		void add_OnTimer(__xnTimer_OnTimerEventHandler handler);
+
+		void remove_OnTimer(__xnTimer_OnTimerEventHandler handler);
 	}
 	/// <summary>
 	/// This provider works the same way as the dialog provider, with a single OnTimer event.
@@ -841,7 +881,6 @@ namespace WelraVan
 
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

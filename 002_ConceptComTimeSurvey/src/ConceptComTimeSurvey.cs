@@ -218,6 +218,12 @@ namespace ConceptComTimeSurvey
     [ComVisible(false)]
     public delegate void __cptTimeSurveyQty_ChangeRilRightEventHandler();
 
+    [ComEventInterface(typeof(__cptTimeSurveyQty), typeof(__cptTimeSurveyQty_EventProvider))]
+    public interface __cptTimeSurveyQty_Event
+    {
+        event __cptTimeSurveyQty_ChangeRilRightEventHandler ChangeRilRight;
+    }
+
     [ComImport, Guid("0AA11791-BD83-4C7F-B4D4-82380B87E021"), TypeLibType((short) 0x10d0)]
     public interface _cptTimeSurveyDet
     {
@@ -234,6 +240,11 @@ namespace ConceptComTimeSurvey
         void RestoreOriginalQuantities([In, Optional, DefaultParameterValue(true)] bool bRestoreChildren);
     }
 
+    [ComImport, Guid("6A0D7D7D-4D19-41BA-BEDE-DD9C3FB630F6")]
+    public interface cptTimeSurveyDets : _cptTimeSurveyDets
+    {
+    }
+
     [TypeLibType((short) 0x10d0), Guid("B38836D6-7CC2-452A-88EC-71BF4F8DF0BA"), ComImport]
     public interface _cptTimeSurveyErrs : IEnumerable
     {
@@ -243,6 +254,11 @@ namespace ConceptComTimeSurvey
         /// </summary>
         [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
+    }
+
+    [ComImport, Guid("B38836D6-7CC2-452A-88EC-71BF4F8DF0BA")]
+    public interface cptTimeSurveyErrs : _cptTimeSurveyErrs
+    {
     }
 
     [Guid("7FB52D86-98A8-4872-81E0-6D012E424757"), TypeLibType((short) 0x10d0), ComImport]
@@ -266,10 +282,29 @@ namespace ConceptComTimeSurvey
         void ResetSurveyID();
     }
 
+    [ComImport, Guid("7FB52D86-98A8-4872-81E0-6D012E424757")]
+    public interface cptTimeSurveyObj : _cptTimeSurveyObj
+    {
+    }
+
     [ComImport, TypeLibType((short) 0x10d0), Guid("28990884-A776-473F-B51F-E08D9A2D763B")]
     public interface _cptTimeSurveyQty
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003000a)]
         void RestoreOriginal();
+    }
+
+    public enum xn_eTimeSurveyProductionSheets
+    {
+    }
+
+    public enum xn_eWriteAndCheckRollBacks
+    {
+        eRollBackOnError
+    }
+
+    public enum xn_eTimeSurveyModes
+    {
+        eSurveyModeProduction
     }
 }
