@@ -66,7 +66,7 @@ namespace Tests
         }
 
         [Fact]
-        public void RemovingAHandlerUnadvisesOnlyThatOne()
+        public void RemovingAHandlerUnadvisesOnlyThatOneAndAHandlerNeverAddedChangesNothing()
         {
             ComSource source = new ComSource(typeof(__xnTimer), typeof(__cptTimeSurveyQty));
             __xnTimer_Event timer = source.Events<__xnTimer_Event>();
@@ -74,39 +74,25 @@ namespace Tests
             List<string> seen = new List<string>();
             __xnTimer_OnTimerEventHandler timerFirst = () => seen.Add("timer first");
             __xnTimer_OnTimerEventHandler timerSecond = () => seen.Add("timer second");
+            __xnTimer_OnTimerEventHandler timerNeverAdded = () => seen.Add("timer never added");
             __cptTimeSurveyQty_ChangeRilRightEventHandler qtyFirst = () => seen.Add("qty first");
             __cptTimeSurveyQty_ChangeRilRightEventHandler qtySecond = () => seen.Add("qty second");
+            __cptTimeSurveyQty_ChangeRilRightEventHandler qtyNeverAdded = () => seen.Add("qty never added");
+            timer.remove_OnTimer(timerNeverAdded);
+            qty.ChangeRilRight -= qtyNeverAdded;
             timer.add_OnTimer(timerFirst);
             timer.add_OnTimer(timerSecond);
             qty.ChangeRilRight += qtyFirst;
             qty.ChangeRilRight += qtySecond;
 
+            timer.remove_OnTimer(timerNeverAdded);
+            qty.ChangeRilRight -= qtyNeverAdded;
             timer.remove_OnTimer(timerFirst);
             qty.ChangeRilRight -= qtySecond;
             source.Raise<__xnTimer>(s => s.OnTimer());
             source.Raise<__cptTimeSurveyQty>(s => s.ChangeRilRight());
 
             Assert.Equal(new[] { "timer second", "qty first" }, seen);
-        }
-
-        [Fact]
-        public void RemovingAHandlerNeverAddedChangesNothing()
-        {
-            ComSource source = new ComSource(typeof(__xnTimer), typeof(__cptTimeSurveyQty));
-            __xnTimer_Event timer = source.Events<__xnTimer_Event>();
-            __cptTimeSurveyQty_Event qty = source.Events<__cptTimeSurveyQty_Event>();
-            List<string> seen = new List<string>();
-            timer.remove_OnTimer(() => seen.Add("never added"));
-            qty.ChangeRilRight -= () => seen.Add("never added");
-            timer.add_OnTimer(() => seen.Add("timer"));
-            qty.ChangeRilRight += () => seen.Add("qty");
-
-            timer.remove_OnTimer(() => seen.Add("never added"));
-            qty.ChangeRilRight -= () => seen.Add("never added");
-            source.Raise<__xnTimer>(s => s.OnTimer());
-            source.Raise<__cptTimeSurveyQty>(s => s.ChangeRilRight());
-
-            Assert.Equal(new[] { "timer", "qty" }, seen);
         }
     }
 }
