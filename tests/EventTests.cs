@@ -1,5 +1,6 @@
 namespace Tests
 {
+    using System;
     using System.Collections.Generic;
     using ConceptComTimeSurvey;
     using Stubs;
@@ -93,6 +94,31 @@ namespace Tests
             source.Raise<__cptTimeSurveyQty>(s => s.ChangeRilRight());
 
             Assert.Equal(new[] { "timer second", "qty first" }, seen);
+        }
+
+        [Fact]
+        public void DisposeUnadvisesEveryHandlerStillAttached()
+        {
+            ComSource source = new ComSource(typeof(__xnDialogs), typeof(__xnTimer), typeof(__cptTimeSurveyQty));
+            __xnDialogs_Event dialogs = source.Events<__xnDialogs_Event>();
+            __xnTimer_Event timer = source.Events<__xnTimer_Event>();
+            __cptTimeSurveyQty_Event qty = source.Events<__cptTimeSurveyQty_Event>();
+            List<string> seen = new List<string>();
+            dialogs.add_DialogClose(() => seen.Add("dialog"));
+            timer.add_OnTimer(() => seen.Add("timer"));
+            qty.ChangeRilRight += () => seen.Add("qty");
+            qty.ChangeRilRight += () => seen.Add("qty");
+
+            // The sinks are unadvised before the connection point is released, and on Linux that
+            // release throws PlatformNotSupportedException (see the README's known limit).
+            Record.Exception(() => ((IDisposable) dialogs).Dispose());
+            Record.Exception(() => ((IDisposable) timer).Dispose());
+            Record.Exception(() => ((IDisposable) qty).Dispose());
+            source.Raise<__xnDialogs>(s => s.DialogClose());
+            source.Raise<__xnTimer>(s => s.OnTimer());
+            source.Raise<__cptTimeSurveyQty>(s => s.ChangeRilRight());
+
+            Assert.Empty(seen);
         }
     }
 }

@@ -740,6 +740,26 @@ namespace WelraVan
 
 		public void Dispose()
 		{
+			Monitor.Enter(this);
+			try
+			{
+				// Every sink still advised is unadvised, and the connection point released, as the
+				// last remove does.
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (__xnDialogs_SinkHelper _xnDialogs_SinkHelper in this.m_aEventSinkHelpers)
+					{
+						this.m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -881,6 +901,26 @@ namespace WelraVan
 
 		public void Dispose()
 		{
+			Monitor.Enter(this);
+			try
+			{
+				// Every sink still advised is unadvised, and the connection point released, as the
+				// last remove does.
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (__xnTimer_SinkHelper _xnTimer_SinkHelper in this.m_aEventSinkHelpers)
+					{
+						this.m_ConnectionPoint.Unadvise(_xnTimer_SinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -132,11 +132,24 @@ namespace ConceptComTimeSurvey
         }
 
         /// <summary>
-        /// Dispose only suppresses finalization. It does not unadvise sinks or release the
-        /// connection point; handlers stay attached until each one is removed.
+        /// Dispose unadvises every sink still attached and releases the connection point, as the
+        /// last remove does; a later add finds the connection point again.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (__cptTimeSurveyQty_SinkHelper sinkObject in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(sinkObject.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
