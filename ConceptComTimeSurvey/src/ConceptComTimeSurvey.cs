@@ -155,17 +155,17 @@ namespace ConceptComTimeSurvey
     }
 
     /// <summary>
-    /// Dispatch-only source interface (InterfaceType 2). Its GUID must equal the one Init passes to
+    /// Dispatch-only source interface. Its GUID must equal the one Init passes to
     /// FindConnectionPoint.
     /// </summary>
-    [ComImport, Guid("EF2A4D64-4C10-4BDC-BA64-2F23F03DC3BD"), InterfaceType((short) 2), TypeLibType((short) 0x1090)]
+    [ComImport, Guid("EF2A4D64-4C10-4BDC-BA64-2F23F03DC3BD"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FHidden)]
     public interface __cptTimeSurveyQty
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
         void ChangeRilRight();
     }
 
-    [ComImport, TypeLibType((short) 0x10d0), Guid("3A70237A-5F1A-499F-ADC7-ADF2BFAFA6D5"), ComConversionLoss]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("3A70237A-5F1A-499F-ADC7-ADF2BFAFA6D5"), ComConversionLoss]
     public interface _cptTimeSurvey
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x68030000)] [return: MarshalAs(UnmanagedType.BStr)]
@@ -237,14 +237,14 @@ namespace ConceptComTimeSurvey
         event __cptTimeSurveyQty_ChangeRilRightEventHandler ChangeRilRight;
     }
 
-    [ComImport, Guid("0AA11791-BD83-4C7F-B4D4-82380B87E021"), TypeLibType((short) 0x10d0)]
+    [ComImport, Guid("0AA11791-BD83-4C7F-B4D4-82380B87E021"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _cptTimeSurveyDet
     {
         [DispId(0x6003000b), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void ResetSurveyID();
     }
 
-    [TypeLibType((short) 0x10d0), Guid("6A0D7D7D-4D19-41BA-BEDE-DD9C3FB630F6"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("6A0D7D7D-4D19-41BA-BEDE-DD9C3FB630F6"), ComImport]
     public interface _cptTimeSurveyDets
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030005)]
@@ -258,14 +258,14 @@ namespace ConceptComTimeSurvey
     {
     }
 
-    [TypeLibType((short) 0x10d0), Guid("B38836D6-7CC2-452A-88EC-71BF4F8DF0BA"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("B38836D6-7CC2-452A-88EC-71BF4F8DF0BA"), ComImport]
     public interface _cptTimeSurveyErrs : IEnumerable
     {
         /// <summary>
         /// DispId -4 is DISPID_NEWENUM. The custom marshaler turns the returned IEnumVARIANT into a
         /// .NET IEnumerator, so foreach works on the error collection.
         /// </summary>
-        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
     }
 
@@ -274,7 +274,7 @@ namespace ConceptComTimeSurvey
     {
     }
 
-    [Guid("7FB52D86-98A8-4872-81E0-6D012E424757"), TypeLibType((short) 0x10d0), ComImport]
+    [Guid("7FB52D86-98A8-4872-81E0-6D012E424757"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface _cptTimeSurveyObj
     {
         /// <summary>
@@ -300,7 +300,7 @@ namespace ConceptComTimeSurvey
     {
     }
 
-    [ComImport, TypeLibType((short) 0x10d0), Guid("28990884-A776-473F-B51F-E08D9A2D763B")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("28990884-A776-473F-B51F-E08D9A2D763B")]
     public interface _cptTimeSurveyQty
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003000a)]
