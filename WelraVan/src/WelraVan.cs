@@ -304,17 +304,17 @@ namespace WelraVan
 				}
 				// Each subscription gets its own sink helper and its own Advise. The source calls
 				// every helper, and each helper forwards only the one delegate that was set on it.
-				__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new __xnDialogs_SinkHelper();
+				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
 				int dwCookie = 0;
 				// Advise runs before the delegate is stored. A callback that arrives in between
 				// finds a null delegate and does nothing. If Advise throws, nothing is added to
 				// the list, and the lock is still released by the finally block.
-				this.m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out dwCookie);
+				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				// The cookie from Advise is the only key Unadvise accepts, so it has to stay with
 				// the helper that was advised.
-				_xnDialogs_SinkHelper.m_dwCookie = dwCookie;
-				_xnDialogs_SinkHelper.m_WMCommandDelegate = handler;
-				this.m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_WMCommandDelegate = handler;
+				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -337,11 +337,11 @@ namespace WelraVan
 					{
 						do
 						{
-							__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
-							if (_xnDialogs_SinkHelper.m_WMCommandDelegate != null && _xnDialogs_SinkHelper.m_WMCommandDelegate.Equals(handler))
+							__xnDialogs_SinkHelper sinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (sinkHelper.m_WMCommandDelegate != null && sinkHelper.m_WMCommandDelegate.Equals(handler))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(i);
-								this.m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								// count was read before RemoveAt, so this branch runs only when
 								// the list held this one helper and is now empty. The connection
 								// point is then released and both fields go to null, so the next
@@ -378,12 +378,12 @@ namespace WelraVan
 				{
 					this.Init();
 				}
-				__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new __xnDialogs_SinkHelper();
+				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
 				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out dwCookie);
-				_xnDialogs_SinkHelper.m_dwCookie = dwCookie;
-				_xnDialogs_SinkHelper.m_InitDialogDelegate = handler;
-				this.m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_InitDialogDelegate = handler;
+				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -404,11 +404,11 @@ namespace WelraVan
 					{
 						do
 						{
-							__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
-							if (_xnDialogs_SinkHelper.m_InitDialogDelegate != null && _xnDialogs_SinkHelper.m_InitDialogDelegate.Equals(handler))
+							__xnDialogs_SinkHelper sinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (sinkHelper.m_InitDialogDelegate != null && sinkHelper.m_InitDialogDelegate.Equals(handler))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(i);
-								this.m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -438,12 +438,12 @@ namespace WelraVan
 				{
 					this.Init();
 				}
-				__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new __xnDialogs_SinkHelper();
+				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
 				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out dwCookie);
-				_xnDialogs_SinkHelper.m_dwCookie = dwCookie;
-				_xnDialogs_SinkHelper.m_FileChangeDelegate = handler;
-				this.m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_FileChangeDelegate = handler;
+				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -464,11 +464,11 @@ namespace WelraVan
 					{
 						do
 						{
-							__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
-							if (_xnDialogs_SinkHelper.m_FileChangeDelegate != null && _xnDialogs_SinkHelper.m_FileChangeDelegate.Equals(handler))
+							__xnDialogs_SinkHelper sinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (sinkHelper.m_FileChangeDelegate != null && sinkHelper.m_FileChangeDelegate.Equals(handler))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(i);
-								this.m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -498,12 +498,12 @@ namespace WelraVan
 				{
 					this.Init();
 				}
-				__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new __xnDialogs_SinkHelper();
+				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
 				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out dwCookie);
-				_xnDialogs_SinkHelper.m_dwCookie = dwCookie;
-				_xnDialogs_SinkHelper.m_FolderChangeDelegate = handler;
-				this.m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_FolderChangeDelegate = handler;
+				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -524,11 +524,11 @@ namespace WelraVan
 					{
 						do
 						{
-							__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
-							if (_xnDialogs_SinkHelper.m_FolderChangeDelegate != null && _xnDialogs_SinkHelper.m_FolderChangeDelegate.Equals(handler))
+							__xnDialogs_SinkHelper sinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (sinkHelper.m_FolderChangeDelegate != null && sinkHelper.m_FolderChangeDelegate.Equals(handler))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(i);
-								this.m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -558,12 +558,12 @@ namespace WelraVan
 				{
 					this.Init();
 				}
-				__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new __xnDialogs_SinkHelper();
+				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
 				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out dwCookie);
-				_xnDialogs_SinkHelper.m_dwCookie = dwCookie;
-				_xnDialogs_SinkHelper.m_DialogOKDelegate = handler;
-				this.m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_DialogOKDelegate = handler;
+				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -584,11 +584,11 @@ namespace WelraVan
 					{
 						do
 						{
-							__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
-							if (_xnDialogs_SinkHelper.m_DialogOKDelegate != null && _xnDialogs_SinkHelper.m_DialogOKDelegate.Equals(handler))
+							__xnDialogs_SinkHelper sinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (sinkHelper.m_DialogOKDelegate != null && sinkHelper.m_DialogOKDelegate.Equals(handler))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(i);
-								this.m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -618,12 +618,12 @@ namespace WelraVan
 				{
 					this.Init();
 				}
-				__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new __xnDialogs_SinkHelper();
+				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
 				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out dwCookie);
-				_xnDialogs_SinkHelper.m_dwCookie = dwCookie;
-				_xnDialogs_SinkHelper.m_TypeChangeDelegate = handler;
-				this.m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_TypeChangeDelegate = handler;
+				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -644,11 +644,11 @@ namespace WelraVan
 					{
 						do
 						{
-							__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
-							if (_xnDialogs_SinkHelper.m_TypeChangeDelegate != null && _xnDialogs_SinkHelper.m_TypeChangeDelegate.Equals(handler))
+							__xnDialogs_SinkHelper sinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (sinkHelper.m_TypeChangeDelegate != null && sinkHelper.m_TypeChangeDelegate.Equals(handler))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(i);
-								this.m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -678,12 +678,12 @@ namespace WelraVan
 				{
 					this.Init();
 				}
-				__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new __xnDialogs_SinkHelper();
+				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
 				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out dwCookie);
-				_xnDialogs_SinkHelper.m_dwCookie = dwCookie;
-				_xnDialogs_SinkHelper.m_DialogCloseDelegate = handler;
-				this.m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_DialogCloseDelegate = handler;
+				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -704,11 +704,11 @@ namespace WelraVan
 					{
 						do
 						{
-							__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
-							if (_xnDialogs_SinkHelper.m_DialogCloseDelegate != null && _xnDialogs_SinkHelper.m_DialogCloseDelegate.Equals(handler))
+							__xnDialogs_SinkHelper sinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (sinkHelper.m_DialogCloseDelegate != null && sinkHelper.m_DialogCloseDelegate.Equals(handler))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(i);
-								this.m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -747,9 +747,9 @@ namespace WelraVan
 				// last remove does.
 				if (this.m_ConnectionPoint != null)
 				{
-					foreach (__xnDialogs_SinkHelper _xnDialogs_SinkHelper in this.m_aEventSinkHelpers)
+					foreach (__xnDialogs_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
 					{
-						this.m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 					}
 					Marshal.ReleaseComObject(this.m_ConnectionPoint);
 					this.m_ConnectionPoint = null;
@@ -840,12 +840,12 @@ namespace WelraVan
 				{
 					this.Init();
 				}
-				__xnTimer_SinkHelper _xnTimer_SinkHelper = new __xnTimer_SinkHelper();
+				__xnTimer_SinkHelper sinkHelper = new __xnTimer_SinkHelper();
 				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_xnTimer_SinkHelper, out dwCookie);
-				_xnTimer_SinkHelper.m_dwCookie = dwCookie;
-				_xnTimer_SinkHelper.m_OnTimerDelegate = handler;
-				this.m_aEventSinkHelpers.Add(_xnTimer_SinkHelper);
+				this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnTimerDelegate = handler;
+				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -866,11 +866,11 @@ namespace WelraVan
 					{
 						do
 						{
-							__xnTimer_SinkHelper _xnTimer_SinkHelper = (__xnTimer_SinkHelper)this.m_aEventSinkHelpers[i];
-							if (_xnTimer_SinkHelper.m_OnTimerDelegate != null && _xnTimer_SinkHelper.m_OnTimerDelegate.Equals(handler))
+							__xnTimer_SinkHelper sinkHelper = (__xnTimer_SinkHelper)this.m_aEventSinkHelpers[i];
+							if (sinkHelper.m_OnTimerDelegate != null && sinkHelper.m_OnTimerDelegate.Equals(handler))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(i);
-								this.m_ConnectionPoint.Unadvise(_xnTimer_SinkHelper.m_dwCookie);
+								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								// count was read before RemoveAt, so this runs only when the last
 								// helper was removed. The connection point is then released and
 								// rebuilt on the next add.
@@ -908,9 +908,9 @@ namespace WelraVan
 				// last remove does.
 				if (this.m_ConnectionPoint != null)
 				{
-					foreach (__xnTimer_SinkHelper _xnTimer_SinkHelper in this.m_aEventSinkHelpers)
+					foreach (__xnTimer_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
 					{
-						this.m_ConnectionPoint.Unadvise(_xnTimer_SinkHelper.m_dwCookie);
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 					}
 					Marshal.ReleaseComObject(this.m_ConnectionPoint);
 					this.m_ConnectionPoint = null;
