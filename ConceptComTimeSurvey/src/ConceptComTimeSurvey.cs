@@ -56,13 +56,11 @@ namespace ConceptComTimeSurvey
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
             Guid eventsInterfaceId = new Guid("EF2A4D64-4C10-4BDC-BA64-2F23F03DC3BD");
             // FindConnectionPoint asks the COM object for the source interface with this GUID,
             // which matches the dispinterface declared below. If the object has no such point it
             // fails here, inside the first add.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
-            this.m_ConnectionPoint = connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -280,14 +280,12 @@ namespace WelraVan
 		private IConnectionPoint m_ConnectionPoint;
 		private void Init()
 		{
-			IConnectionPoint connectionPoint = null;
 			// This is the same GUID as the __xnDialogs interface declaration and must be kept in
 			// step with it.
 			Guid sourceIid = new Guid("93039933-F84C-46F9-917E-9C40C81A5854");
 			// The source interface GUID must match the Guid on __xnDialogs. A mismatch means
 			// FindConnectionPoint does not return the dialog event source.
-			m_ConnectionPointContainer.FindConnectionPoint(ref sourceIid, out connectionPoint);
-			this.m_ConnectionPoint = connectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref sourceIid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -818,12 +816,10 @@ namespace WelraVan
 		private IConnectionPoint m_ConnectionPoint;
 		private void Init()
 		{
-			IConnectionPoint connectionPoint = null;
 			// This is the same GUID as the __xnTimer interface declaration and must be kept in
 			// step with it.
 			Guid sourceIid = new Guid("9DF2585B-A5CB-4BC0-9ED2-1C186B05ED8D");
-			m_ConnectionPointContainer.FindConnectionPoint(ref sourceIid, out connectionPoint);
-			this.m_ConnectionPoint = connectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref sourceIid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
